@@ -125,6 +125,7 @@ public class MapManagerR  {
    
     public void CreateMap()
     {
+        GameObject.Instantiate(GetCurMap().pref);
     }
 
     public void ClearAllMaps()

@@ -1,0 +1,47 @@
+using UnityEngine;
+
+public class MapR {
+
+    public string name;
+    public int index;
+    public int price;
+    public string spriteName;
+    public bool active;
+    public GameObject pref;
+    public int playerPosCount;
+    public bool[] posPlayerAtUp;
+
+    public void setName(string name)
+    {
+        this.name = name;
+    }
+
+    public void setIndex(int index)
+    {
+        this.index = index;
+    }
+
+    public void setPrice(int price)
+    {
+        this.price = price;
+    }
+
+    public void setSpriteName(string spriteName)
+    {
+        this.spriteName = spriteName;
+    }
+
+    public void setActive(bool active)
+    {
+        this.active = active;
+    }
+
+    public void setPref(GameObject pref)
+    {
+        this.pref = pref;
+    }
+
+    public void initMap()
+    {
+    }
+}
