@@ -16,11 +16,11 @@ public class MapManagerR  {
         InitMaps();
     }
 
-    private int curMapIndex1 = 3;
+    private int curMapIndexValue = 3;
     public int curMapIndex
     {
-        get { return curMapIndex1; }
-        set { curMapIndex1 = value; }
+        get { return curMapIndexValue; }
+        set { curMapIndexValue = value; }
     }
     
     public void SetCurMapIndex(int cmi)
