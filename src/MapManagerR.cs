@@ -165,10 +165,9 @@ public class MapManagerR  {
 
     public int getZombieModeMap(int level)
     {
-        // Levels cycle every 10: level 1 and level 11 both give 9 + 1 = 10. Level 0 or below makes
-        // m negative and throws.
-        int m = (level - 1) % 10;
-        return mapMaping[m]+1;
+        // Levels cycle every 10: level 1 and level 11 both give 9 + 1 = 10. Level 0 or below gives
+        // a negative index and throws.
+        return mapMaping[(level - 1) % mapMaping.Length]+1;
     }
 
 }
